@@ -20,7 +20,7 @@ namespace WinFormsJy
     /// Floating, always-on-top button that exports the editor's subtitle tracks. A left drag moves
     /// it, a click exports, and a right click opens the settings menu.
     /// </summary>
-    public class JyWord : Form
+    public class JyWord : hoverButton
     {
         private Point form_offset;
         private Point mouse_offset;
