@@ -129,6 +129,8 @@ namespace WinFormsJy
         }
         private void button转换_Click(object sender, EventArgs e)
         {
+            // A press that ended a drag moved the form, and starts no export.
+            if (form_offset != new Point(this.Left, this.Top)) return;
 
             jyjson2srtext();
         }
@@ -358,6 +360,7 @@ namespace WinFormsJy
                     string ss = "";
 
 
+                    JyTexts.Clear();
                     foreach (var text in texts.ToArray())
                     {
                         JyText mmxf = new JyText();
@@ -459,7 +462,8 @@ namespace WinFormsJy
         }
     /// <summary>
     /// A right click builds a new menu each time and ticks the entries that match the current
-    /// settings. Every press also records the cursor offset used for dragging.
+    /// settings. Every press also records the cursor offset used for dragging and the form's
+    /// position, which tells a click from the end of a drag.
     /// </summary>
     private void button转换_MouseDown(object sender, MouseEventArgs e)
         {
@@ -518,7 +522,7 @@ namespace WinFormsJy
 
             }
 
-            form_offset = new Point(this.Top, this.Left);
+            form_offset = new Point(this.Left, this.Top);
             mouse_offset = new Point(e.X, e.Y);
 
         }

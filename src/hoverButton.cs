@@ -105,7 +105,7 @@ namespace WinFormsJy
         {
             // The timer is created on load rather than in the constructor, so no sliding happens
             // before the form is first shown.
-            TimerAnchor = new Timer() { Interval = 100 };
+            TimerAnchor = new Timer(this.components) { Interval = 100 };
             TimerAnchor.Tick += new EventHandler(Time_Tick);
             TimerAnchor.Start();
 
@@ -132,6 +132,7 @@ namespace WinFormsJy
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
         

@@ -61,6 +61,24 @@ namespace WinFormsJy.Tests
             }
         }
 
+        /// <summary>
+        /// Runs an action and tells whether it opened a dialog, closing any it opens.
+        /// </summary>
+        private bool OpensDialog(Action action)
+        {
+            bool opened = false;
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open != form) { opened = true; open.Close(); break; }
+            };
+            closer.Start();
+            action();
+            closer.Dispose();
+            return opened;
+        }
+
         [Fact]
         public void FirstStartWritesDefaultsAndPlacesButtonLeftTwoThirdsDown()
         {
@@ -86,6 +104,16 @@ namespace WinFormsJy.Tests
         public void TxtExportGivesPlainLines()
         {
             Assert.Equal(new[] { "你好\r\n世界", "\r\n第二轨" }, form.Readjson("读剪映字幕json文件", DraftFile, "TXT"));
+        }
+
+        [Fact]
+        public void SecondExportOfAnEditedProjectTakesTheNewText()
+        {
+            form.Readjson("读剪映字幕json文件", DraftFile, "TXT");
+            string file = Path.GetFullPath("edited.json");
+            File.WriteAllText(file, File.ReadAllText(DraftFile).Replace("你好", "您好"));
+
+            Assert.Equal("您好\r\n世界", form.Readjson("读剪映字幕json文件", file, "TXT")[0]);
         }
 
         [Fact]
@@ -126,6 +154,7 @@ namespace WinFormsJy.Tests
             Cursor.Position = new Point(300, 5);
             Call("button转换_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, 10, 5, 0));
             Assert.Equal(new Point(290, 0), form.Location);
+            Assert.False(OpensDialog(() => Call("button转换_Click", null, EventArgs.Empty)));
 
             Cursor.Position = new Point(600, 300);
             Pump(300);
@@ -134,6 +163,17 @@ namespace WinFormsJy.Tests
             Cursor.Position = new Point(300, 0);
             Pump(300);
             Assert.Equal(0, form.Top);
+        }
+
+        [Fact]
+        public void ClosingADockingFormStopsItsTimer()
+        {
+            hoverButton docking = new hoverButton();
+            docking.Show();
+            Pump(100);
+            docking.Close();
+
+            Assert.False(docking.TimerAnchor.Enabled);
         }
     }
 }
