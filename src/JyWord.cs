@@ -26,6 +26,8 @@ namespace WinFormsJy
         private Point mouse_offset;
         private Button button转换;
         private System.Windows.Forms.ToolTip toolTip1;
+        private static System.Threading.Mutex objMutex;
+        private ContextMenuStrip cmsb;
 
         private string defaultpath = @"\User Data\Projects\com.lveditor.draft\";
         private string jianyingpath = "";
@@ -74,8 +76,8 @@ namespace WinFormsJy
 
             bool isNew;
             // A named mutex keyed on the process name allows one instance per machine session; a
-            // second copy exits at once.
-            System.Threading.Mutex objMutex = new System.Threading.Mutex(true, Process.GetCurrentProcess().ProcessName, out isNew);
+            // second copy exits at once. The static field holds it for the program's life.
+            objMutex = new System.Threading.Mutex(true, Process.GetCurrentProcess().ProcessName, out isNew);
             if(!isNew)
             {
                 MessageBox.Show("程序已运行，不能再次打开！");
@@ -105,7 +107,7 @@ namespace WinFormsJy
                 jyset.defaultJsonFilename = "draft_content.json";
                 jyset.defaultExeName = "jianyingpro";
                 jyset.defaultKey = "jianying";
-                jyset.jyjsonSetFile = "jianying";
+                jyset.jyjsonSetFile = "jyjson.json";
                 jyset.outFormat = "SRT";
                 jyset.autoSearchPath = "1";
                 jylist.Add(jyset);
@@ -329,8 +331,8 @@ namespace WinFormsJy
 
         /// <summary>
         /// Returns one text per track that has at least one matching segment, either in SRT form or
-        /// as plain lines. Any parse failure shows a message and returns the tracks gathered so
-        /// far.
+        /// as plain lines. Any parse failure shows a message and returns an empty list, so
+        /// nothing is written.
         /// </summary>
         public List<string> Readjson(string key, string filename, string coutformat)
         {
@@ -379,7 +381,7 @@ namespace WinFormsJy
                     foreach (var track in tracks.ToArray())
                     {
                         str1 = "";
-                        
+                        jyindex = 0;
                         
 
                         foreach (var trackitem in track["segments"].ToArray())
@@ -397,9 +399,8 @@ namespace WinFormsJy
                             // and the end is computed as start plus duration.
                             double st = double.Parse(trackitem["target_timerange"]["start"].ToString());
                             double et = st + double.Parse(trackitem["target_timerange"]["duration"].ToString());
-                            // The cue counter is shared by all tracks, so the second track's
-                            // numbering continues from the first. Only the first cue overall skips
-                            // the leading line break.
+                            // The cue counter starts again for each track, since each track is
+                            // its own file. Only a track's first cue skips the leading line break.
                             jyindex++;
 
 
@@ -421,6 +422,7 @@ namespace WinFormsJy
             catch
             {
                 MessageBox.Show("文件选择错误\r\n或文件格式错误");
+                mlist.Clear();
             }
             return mlist;
 
@@ -461,9 +463,9 @@ namespace WinFormsJy
 
         }
     /// <summary>
-    /// A right click builds a new menu each time and ticks the entries that match the current
-    /// settings. Every press also records the cursor offset used for dragging and the form's
-    /// position, which tells a click from the end of a drag.
+    /// A right click builds a new menu each time, disposing the last one, and ticks the entries
+    /// that match the current settings. Every press also records the cursor offset used for
+    /// dragging and the form's position, which tells a click from the end of a drag.
     /// </summary>
     private void button转换_MouseDown(object sender, MouseEventArgs e)
         {
@@ -471,7 +473,8 @@ namespace WinFormsJy
 
             if (e.Button == MouseButtons.Right)
             {
-                ContextMenuStrip cmsb = new ContextMenuStrip();
+                if (cmsb != null) cmsb.Dispose();
+                cmsb = new ContextMenuStrip();
                 cmsb.ItemClicked += new ToolStripItemClickedEventHandler(ToolStripMenuItem1_Click);
                 
                 cmsb.Items.Add("自动匹配字幕路径");
@@ -629,7 +632,7 @@ namespace WinFormsJy
             newElementautofecsh.AppendChild(newElementjson);
 
             XmlElement newElementname = docConfig.CreateElement("jianyingname");
-            newElementjson.InnerText = "jianyingpro";
+            newElementname.InnerText = "jianyingpro";
             newElementautofecsh.AppendChild(newElementname);
 
             XmlElement newElementkey = docConfig.CreateElement("jianyingkey");

@@ -91,19 +91,19 @@ namespace WinFormsJy.Tests
         }
 
         [Fact]
-        public void SrtExportGivesOneTextPerTextTrackWithRunningCueNumbers()
+        public void SrtExportGivesOneTextPerTextTrackEachNumberedFromOne()
         {
             List<string> tracks = form.Readjson("读剪映字幕json文件", DraftFile, "SRT");
 
             Assert.Equal(new[] {
                 "1\r\n00:00:00,000-->00:00:01,500\r\n你好\r\n2\r\n01:02:03,456-->01:02:04,456\r\n世界",
-                "\r\n3\r\n00:00:02,000-->00:00:02,500\r\n第二轨" }, tracks);
+                "1\r\n00:00:02,000-->00:00:02,500\r\n第二轨" }, tracks);
         }
 
         [Fact]
         public void TxtExportGivesPlainLines()
         {
-            Assert.Equal(new[] { "你好\r\n世界", "\r\n第二轨" }, form.Readjson("读剪映字幕json文件", DraftFile, "TXT"));
+            Assert.Equal(new[] { "你好\r\n世界", "第二轨" }, form.Readjson("读剪映字幕json文件", DraftFile, "TXT"));
         }
 
         [Fact]
