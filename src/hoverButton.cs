@@ -14,7 +14,7 @@ namespace WinFormsJy
         private Button button1;
         private Button button2;
         public Timer TimerAnchor { get; set; }
-        internal AnchorStyles StopAanhor = AnchorStyles.None;
+        internal AnchorStyles StopAnchor = AnchorStyles.None;
         private bool hideFlag = false;
         private System.ComponentModel.IContainer components = null;
         public hoverButton()
@@ -31,7 +31,7 @@ namespace WinFormsJy
         {
             if (this.Bounds.Contains(Cursor.Position))
             {
-                switch (StopAanhor)
+                switch (StopAnchor)
                 {
                     case AnchorStyles.Top:
                         Location = new Point(Location.X, 0);
@@ -46,7 +46,7 @@ namespace WinFormsJy
             }
             else
             {
-                switch (StopAanhor)
+                switch (StopAnchor)
                 {
                     case AnchorStyles.Top:
                         Location = new Point(Location.X, (this.Height - 2) * -1);
@@ -71,15 +71,15 @@ namespace WinFormsJy
         {
             if (this.Top <= 0)
             {
-                StopAanhor = AnchorStyles.Top;
+                StopAnchor = AnchorStyles.Top;
             }
             else if (this.Left <= 0)
             {
-                StopAanhor = AnchorStyles.Left;
+                StopAnchor = AnchorStyles.Left;
             }
             else if (this.Left >= Screen.PrimaryScreen.Bounds.Width - this.Width)
             {
-                StopAanhor = AnchorStyles.Right;
+                StopAnchor = AnchorStyles.Right;
             }
             else
             {
@@ -90,7 +90,7 @@ namespace WinFormsJy
             // branches clear hideFlag.
             if (this.Bounds.Contains(Cursor.Position) && Location.X > 0 && Location.X < Screen.PrimaryScreen.Bounds.Width - this.Width && Location.Y > 0)
             {
-                StopAanhor = System.Windows.Forms.AnchorStyles.None;
+                StopAnchor = System.Windows.Forms.AnchorStyles.None;
                 hideFlag = false;
             }
             else
@@ -111,7 +111,7 @@ namespace WinFormsJy
 
         }
 
-        private void Form1_SizeChanged(object sender, EventArgs e)
+        private void Form_SizeChanged(object sender, EventArgs e)
         {
         }
 
@@ -168,7 +168,7 @@ namespace WinFormsJy
             this.Text = "hoverButton";
             this.Load += new System.EventHandler(this.Form_Load);
             this.LocationChanged += new System.EventHandler(this.Form_LocationChanged);
-            this.SizeChanged += new System.EventHandler(this.Form1_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.Form_SizeChanged);
             this.ResumeLayout(false);
 
         }
