@@ -173,8 +173,8 @@ namespace WinFormsJy
         /// </summary>
         private void jyjson2srtext()
         {
-            string fYPath = getjypath();
-            if (string.IsNullOrEmpty(fYPath) && autosearchpath == "1")
+            string jypath = getjypath();
+            if (string.IsNullOrEmpty(jypath) && autosearchpath == "1")
             {
                 MessageBox.Show("剪映未启动，系统找不到剪映路径，\r\n 请启动【剪映】或去掉【自动匹配字幕路径】手选");
                 return;
@@ -185,7 +185,7 @@ namespace WinFormsJy
                 OpenFileDialog dig = new OpenFileDialog();
                string root= read_jyjsonfile("jianyingPath", jyjsonsetfile);
 
-                if (String.IsNullOrEmpty(root) && String.IsNullOrEmpty(fYPath))
+                if (String.IsNullOrEmpty(root) && String.IsNullOrEmpty(jypath))
                 {
                     MessageBox.Show("剪映未启动，系统找不到剪映路径，\r\n 请启动【剪映】");
                     return ;
@@ -196,9 +196,9 @@ namespace WinFormsJy
                 // including jianyingname. Both sides are lower-cased so IndexOf can match.
                 if (string.IsNullOrEmpty(root))
                 {
-                    fYPath = fYPath.ToLower();
-                    int jyindex = fYPath.IndexOf(jianyingname);
-                    root = fYPath.Substring(0, jyindex)+ jianyingname+ defaultpath;
+                    jypath = jypath.ToLower();
+                    int jyindex = jypath.IndexOf(jianyingname);
+                    root = jypath.Substring(0, jyindex)+ jianyingname+ defaultpath;
                 }
                 else
                     root += defaultpath;
@@ -215,27 +215,27 @@ namespace WinFormsJy
             }
             else
             {
-                fYPath = fYPath.ToLower();
-                // In automatic mode fYPath is known to be non-empty here, because the empty case
+                jypath = jypath.ToLower();
+                // In automatic mode jypath is known to be non-empty here, because the empty case
                 // returned above with autosearchpath "1".
-                int jyindex = fYPath.IndexOf(jianyingname);
-                string root  = fYPath.Substring(0, jyindex) + jianyingname + defaultpath;
-                DirectoryInfo direction = new DirectoryInfo(root);
-                DirectoryInfo[] files = direction.GetDirectories();
+                int jyindex = jypath.IndexOf(jianyingname);
+                string root  = jypath.Substring(0, jyindex) + jianyingname + defaultpath;
+                DirectoryInfo directory = new DirectoryInfo(root);
+                DirectoryInfo[] dirs = directory.GetDirectories();
                 // The newest project is the subfolder with the latest write time; folders older
                 // than 1900 are never picked.
                 DateTime max = System.Convert.ToDateTime("1900-01-01");
-                string lastdictName = "";
-                foreach (DirectoryInfo file in files)
+                string lastdirName = "";
+                foreach (DirectoryInfo dir in dirs)
                 {
-                    if (file.LastWriteTime.CompareTo(max) > 0)
+                    if (dir.LastWriteTime.CompareTo(max) > 0)
                     {
-                        lastdictName = file.FullName;
-                        max = file.LastWriteTime;
+                        lastdirName = dir.FullName;
+                        max = dir.LastWriteTime;
                     }
 
                 }
-                path = lastdictName+"\\"+ jsonfilename;
+                path = lastdirName+"\\"+ jsonfilename;
 
 
 
@@ -365,11 +365,11 @@ namespace WinFormsJy
                     JyTexts.Clear();
                     foreach (var text in texts.ToArray())
                     {
-                        JyText mmxf = new JyText();
-                        mmxf.ID = text["id"].ToString();
-                        mmxf.Text = text["content"].ToString();
+                        JyText jytext = new JyText();
+                        jytext.ID = text["id"].ToString();
+                        jytext.Text = text["content"].ToString();
                         ss = text["id"].ToString();
-                        JyTexts.Add(mmxf);                       
+                        JyTexts.Add(jytext);                       
 
                     }
 
@@ -475,7 +475,7 @@ namespace WinFormsJy
             {
                 if (cmsb != null) cmsb.Dispose();
                 cmsb = new ContextMenuStrip();
-                cmsb.ItemClicked += new ToolStripItemClickedEventHandler(ToolStripMenuItem1_Click);
+                cmsb.ItemClicked += new ToolStripItemClickedEventHandler(cmsb_ItemClicked);
                 
                 cmsb.Items.Add("自动匹配字幕路径");
                 cmsb.Items.Add("-");
@@ -534,10 +534,10 @@ namespace WinFormsJy
         /// Acts on the selected menu item. Choosing a format saves it and starts an export at once;
         /// toggling auto-search only saves the flag.
         /// </summary>
-        private void ToolStripMenuItem1_Click(object sender, ToolStripItemClickedEventArgs e)
+        private void cmsb_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             ContextMenuStrip cSender = (ContextMenuStrip)sender;
-            Boolean cchuange = false;
+            Boolean formatchanged = false;
           
             foreach (ToolStripItem v in cSender.Items)
             {
@@ -560,7 +560,7 @@ namespace WinFormsJy
                             ToolStripMenuItem m2 = (ToolStripMenuItem)v;
                             m2.Checked = true;
                             outformat = "TXT";
-                            cchuange = true;
+                            formatchanged = true;
                          
                             break;
 
@@ -568,7 +568,7 @@ namespace WinFormsJy
                             ToolStripMenuItem m3 = (ToolStripMenuItem)v;
                             m3.Checked = true;
                             outformat = "SRT";
-                            cchuange = true;
+                            formatchanged = true;
                             
                             break;
                         case "关于我们":
@@ -589,7 +589,7 @@ namespace WinFormsJy
 
 
 
-            if (cchuange)
+            if (formatchanged)
             {
                 cSender.Close();
                 update_jyjsonkey("outFormat", jyjsonsetfile, outformat);
@@ -616,33 +616,33 @@ namespace WinFormsJy
 
 
             XmlNode nodeRoot = docConfig.SelectSingleNode("JySet");
-            XmlElement newElementautofecsh = docConfig.CreateElement("autofetchpath");
-            newElementautofecsh.SetAttribute("ifauto", "true");
-            newElementautofecsh.SetAttribute("path", @"C:\Users\当前用户\AppData\Local\JianyingPro\User Data\Projects\com.lveditor.draft\");
+            XmlElement newElementautofetch = docConfig.CreateElement("autofetchpath");
+            newElementautofetch.SetAttribute("ifauto", "true");
+            newElementautofetch.SetAttribute("path", @"C:\Users\当前用户\AppData\Local\JianyingPro\User Data\Projects\com.lveditor.draft\");
 
             XmlElement newElementF = docConfig.CreateElement("defaultFormat");
             newElementF.InnerText = "Txt";
-            newElementautofecsh.AppendChild(newElementF);
+            newElementautofetch.AppendChild(newElementF);
             XmlElement newElementpath = docConfig.CreateElement("defaultPath");
             newElementpath.InnerText = @"\User Data\Projects\com.lveditor.draft\";
-            newElementautofecsh.AppendChild(newElementpath);
+            newElementautofetch.AppendChild(newElementpath);
 
             XmlElement newElementjson = docConfig.CreateElement("defaultJsonFilename");
             newElementjson.InnerText = "draft_content.json";
-            newElementautofecsh.AppendChild(newElementjson);
+            newElementautofetch.AppendChild(newElementjson);
 
             XmlElement newElementname = docConfig.CreateElement("jianyingname");
             newElementname.InnerText = "jianyingpro";
-            newElementautofecsh.AppendChild(newElementname);
+            newElementautofetch.AppendChild(newElementname);
 
             XmlElement newElementkey = docConfig.CreateElement("jianyingkey");
             newElementkey.InnerText = "jianying";
-            newElementautofecsh.AppendChild(newElementkey);
+            newElementautofetch.AppendChild(newElementkey);
 
 
 
 
-            nodeRoot.AppendChild(newElementautofecsh);
+            nodeRoot.AppendChild(newElementautofetch);
             docConfig.Save("jyjson.xml");
         }
 
@@ -651,14 +651,14 @@ namespace WinFormsJy
         /// OpenOrCreate does not truncate, so shorter content written over a longer file leaves old
         /// bytes after it.
         /// </summary>
-        private void writeJsonFile(string path, string jsonConents)
+        private void writeJsonFile(string path, string jsonContents)
         {
             using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
 
                 using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
                 {
-                    sw.WriteLine(jsonConents);
+                    sw.WriteLine(jsonContents);
                 }
             }
 

@@ -137,7 +137,7 @@ namespace WinFormsJy.Tests
             ToolStripItem item = menu.Items.Add("自动匹配字幕路径");
             item.Select();
 
-            Call("ToolStripMenuItem1_Click", menu, new ToolStripItemClickedEventArgs(item));
+            Call("cmsb_ItemClicked", menu, new ToolStripItemClickedEventArgs(item));
 
             Assert.Equal(before == "1" ? "0" : "1", Setting("autoSearchPath"));
         }
