@@ -84,9 +84,7 @@ namespace WinFormsJy
                 Environment.Exit(1);
             }
 
-            int w = Screen.PrimaryScreen.WorkingArea.Width;
             int h = Screen.PrimaryScreen.WorkingArea.Height;
-            Random rd = new Random();
             int x = 20;
             // Starts near the left edge, two thirds of the way down the working area. Example: a
             // working-area height of 1040 gives y = 693.
@@ -111,8 +109,7 @@ namespace WinFormsJy
                 jyset.outFormat = "SRT";
                 jyset.autoSearchPath = "1";
                 jylist.Add(jyset);
-                string jckgstatistics = JsonConvert.SerializeObject(jylist);
-                writeJsonFile(jyjsonsetfile, jckgstatistics);
+                writeJsonFile(jyjsonsetfile, JsonConvert.SerializeObject(jylist));
 
             }
             else
@@ -359,7 +356,6 @@ namespace WinFormsJy
                     JToken tracks = o2["tracks"];
                     string jyos = o2["platform"]["os"].ToString();
 
-                    string ss = "";
 
 
                     JyTexts.Clear();
@@ -368,7 +364,6 @@ namespace WinFormsJy
                         JyText jytext = new JyText();
                         jytext.ID = text["id"].ToString();
                         jytext.Text = text["content"].ToString();
-                        ss = text["id"].ToString();
                         JyTexts.Add(jytext);                       
 
                     }
@@ -387,11 +382,10 @@ namespace WinFormsJy
                         foreach (var trackitem in track["segments"].ToArray())
                         {
                             string trackID = trackitem["material_id"].ToString();
-                            JyText oldjt = new JyText();
                             // The segment's material_id is matched as a prefix of a text id, and
                             // the first match wins. Segments with no text material, such as video
                             // or audio, are skipped.
-                            oldjt = JyTexts.Find(c => c.ID.StartsWith(trackID));
+                            JyText oldjt = JyTexts.Find(c => c.ID.StartsWith(trackID));
 
                             if (oldjt == null) {  continue; }
 
@@ -491,7 +485,7 @@ namespace WinFormsJy
                 foreach (ToolStripItem v in cmsb.Items)
                 {
                     
-                    switch (v.Text.ToString())
+                    switch (v.Text)
                     {
                         case "自动匹配字幕路径":
                             ToolStripMenuItem m1 = (ToolStripMenuItem)v;
@@ -551,7 +545,7 @@ namespace WinFormsJy
 
                             ToolStripMenuItem m1 = (ToolStripMenuItem)v;
                            autosearchpath= autosearchpath == "1" ? "0" : "1";
-                            m1.Checked= autosearchpath == "1" ? true : false;
+                            m1.Checked= autosearchpath == "1";
                             update_jyjsonkey("autoSearchPath", jyjsonsetfile, autosearchpath);
                             break;
 
@@ -686,7 +680,7 @@ namespace WinFormsJy
             {
                 using (StreamReader sr = new StreamReader(fs, Encoding.UTF8))
                 {
-                    jsonStr = sr.ReadToEnd().ToString();
+                    jsonStr = sr.ReadToEnd();
                 }
 
             }
